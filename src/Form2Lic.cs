@@ -683,6 +683,8 @@ namespace WindowsApplication2
         private void Button3_Click(object sender, EventArgs e)
         {
             configSerialPort();
+            // The GPRS tab opens the port chosen in its own list.
+            comMangr.PortName = cmPort2Cmb.Text;
             comMangr.OpenPort();
             // A bare AT checks that the modem answers on the newly opened port. No other setup is
             // sent.
@@ -738,11 +740,11 @@ namespace WindowsApplication2
         {
             string strcommandTyped = "AT+HTTPPARA=\"URL\",\"" + urlTxt.Text;
 
-            // The "?" is added only with data1. The data2 part always starts with "&".
+            // The first part given starts the query with "?", a data2 after data1 with "&".
             if (Operators.CompareString(data1txt.Text, string.Empty, false) != 0)
                 strcommandTyped += "?data1=" + data1txt.Text;
             if (Operators.CompareString(data2Txt.Text, string.Empty, false) != 0)
-                strcommandTyped += "&data2=" + data2Txt.Text;
+                strcommandTyped += (Operators.CompareString(data1txt.Text, string.Empty, false) != 0 ? "&" : "?") + "data2=" + data2Txt.Text;
             strcommandTyped += "\"";
 
             comMangr.WriteData(strcommandTyped);
