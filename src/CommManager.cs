@@ -119,7 +119,8 @@ namespace WindowsApplication2
                 ProjectData.ClearProjectError();
                 return;
             }
-            // A lone CR, as after each echoed command, would overwrite the line it ends.
+            // CRs are left out: a lone one, as after each echoed command, would let the next line
+            // overwrite the line it ends.
             DisplayWindow.AppendText(data.Replace("\r", ""));
             string[] lines = (pendingLine + data).Split('\n');
             pendingLine = lines[lines.Length - 1];
@@ -132,9 +133,10 @@ namespace WindowsApplication2
         private void ParseLine(string line)
         {
             // +COPS: mode,format,"operator"
-            if (retriewResonse2 && line.StartsWith("+COPS:") && line.Split('"').Length > 2)
+            string[] quoted = line.Split('"');
+            if (retriewResonse2 && line.StartsWith("+COPS:") && quoted.Length > 2)
             {
-                serviceProviderLbl.Text = line.Split('"')[1];
+                serviceProviderLbl.Text = quoted[1];
             }
             // +CSQ: rssi,ber with rssi 0-31, shown as -113 dBm + 2 dBm a step
             if (retriewResonse && line.StartsWith("+CSQ:"))
