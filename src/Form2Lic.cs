@@ -385,10 +385,9 @@ namespace WindowsApplication2
         /// <summary>
         /// Sets up a fixed 8 data bits, no parity and one stop bit, with the baud rate and port
         /// name taken from the current selections. A selection of -1 throws on the first indexer
-        /// that hits it. The exception is dropped without a message, and the settings that follow
-        /// keep their previous values.
+        /// that hits it: the error is shown, and false tells the caller not to open the port.
         /// </summary>
-        private void configSerialPort()
+        private bool configSerialPort()
         {
             try
             {
@@ -401,18 +400,20 @@ namespace WindowsApplication2
                 comMangr.SignalStrengthBar =SigStrProgressBar1;
                 comMangr.SignalStrengthLbl =signaStrDb;
                 comMangr.serviceProviderLbl = Label15;
+                return true;
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
                 Exception exc = ex;
-
+                MessageBox.Show(exc.Message);
                 ProjectData.ClearProjectError();
+                return false;
             }
         }
         private void gsmInitializButt_Click(object sender, EventArgs e)
         {
-            configSerialPort();
+            if (!configSerialPort()) return;
             // The stored strength and the bar are cleared first, so a reading from an earlier
             // initialisation cannot survive a modem that does not answer this time.
             SigStrProgressBar1.Value = 0;
@@ -682,7 +683,7 @@ namespace WindowsApplication2
 
         private void Button3_Click(object sender, EventArgs e)
         {
-            configSerialPort();
+            if (!configSerialPort()) return;
             // The GPRS tab opens the port chosen in its own list.
             comMangr.PortName = cmPort2Cmb.Text;
             comMangr.OpenPort();
