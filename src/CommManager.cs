@@ -15,8 +15,8 @@ namespace WindowsApplication2
         private SerialPort comPort = new SerialPort();
         private Timer readTimer = new Timer();
         private string pendingLine = string.Empty;
-        private bool _retriewResonse;
-        private bool _retriewResonse2;
+        private bool _retrieveSignalStrength;
+        private bool _retrieveServiceProvider;
 
         public string BaudRate { get; set; }
         public string DataBits { get; set; }
@@ -31,23 +31,23 @@ namespace WindowsApplication2
 
         /// <summary>While true, +CSQ replies set the signal strength. Setting it takes in what
         /// has already arrived, since the UI thread may have been asleep while it came.</summary>
-        public bool retriewResonse
+        public bool retrieveSignalStrength
         {
-            get { return _retriewResonse; }
+            get { return _retrieveSignalStrength; }
             set
             {
-                _retriewResonse = value;
+                _retrieveSignalStrength = value;
                 if (value) ReadData();
             }
         }
 
         /// <summary>While true, +COPS replies set the service provider.</summary>
-        public bool retriewResonse2
+        public bool retrieveServiceProvider
         {
-            get { return _retriewResonse2; }
+            get { return _retrieveServiceProvider; }
             set
             {
-                _retriewResonse2 = value;
+                _retrieveServiceProvider = value;
                 if (value) ReadData();
             }
         }
@@ -134,12 +134,12 @@ namespace WindowsApplication2
         {
             // +COPS: mode,format,"operator"
             string[] quoted = line.Split('"');
-            if (retriewResonse2 && line.StartsWith("+COPS:") && quoted.Length > 2)
+            if (retrieveServiceProvider && line.StartsWith("+COPS:") && quoted.Length > 2)
             {
                 serviceProviderLbl.Text = quoted[1];
             }
             // +CSQ: rssi,ber with rssi 0-31, shown as -113 dBm + 2 dBm a step
-            if (retriewResonse && line.StartsWith("+CSQ:"))
+            if (retrieveSignalStrength && line.StartsWith("+CSQ:"))
             {
                 signalStrength = Conversions.ToInteger(line.Substring(5).Split(',')[0].Trim());
                 SignalStrengthBar.Value = checked((int)Math.Round(signalStrength / 31.0 * 100.0));

@@ -447,20 +447,20 @@ namespace WindowsApplication2
             System.Threading.Thread.Sleep(5000);
             // The flag is true only while this modal box is open. The label is read after the 5 s
             // wait for the +COPS? reply.
-            comMangr.retriewResonse2 = true;
+            comMangr.retrieveServiceProvider = true;
             MessageBox.Show(comMangr.serviceProviderLbl.Text);
-            comMangr.retriewResonse2 = false;
+            comMangr.retrieveServiceProvider = false;
             // AT+CSQ Command
             comMangr.WriteData("AT+CSQ");
             comMangr.WriteData("\r\n");
             System.Threading.Thread.Sleep(5000);
-            comMangr.retriewResonse = true;
+            comMangr.retrieveSignalStrength = true;
             // +CSQ reports signal quality as 0–31, scaled here to a percentage. For example, 31
             // gives 100 and 15 gives 15 / 31 * 100 = 48.39, which rounds to 48. The result is
             // checked, so an out-of-range cast throws instead of wrapping.
             SigStrProgressBar1.Value = checked((int)Math.Round(comMangr.signalStrength / 31.0 * 100.0));
             MessageBox.Show("GSM Initialized");
-            comMangr.retriewResonse = false;
+            comMangr.retrieveSignalStrength = false;
             // A zero reading is the only case shown as "Not Connected", and that includes a modem
             // that never answered +CSQ within the 5 s wait.
             if (SigStrProgressBar1.Value != 0)

@@ -18,8 +18,8 @@ public class CommManagerTests
             comm.OpenPort();
             comm.WriteData("AT+COPS?\r\nAT+CSQ\r\n");
             Ui.WaitFor(() => terminal.Text.Contains("+CSQ: 15,0\n\nOK\n"));
-            comm.retriewResonse = true;
-            comm.retriewResonse2 = true;
+            comm.retrieveSignalStrength = true;
+            comm.retrieveServiceProvider = true;
             Assert.Equal(0, comm.signalStrength);
             Assert.Equal("", comm.SignalStrengthLbl.Text);
             Assert.Equal("", comm.serviceProviderLbl.Text);
