@@ -296,7 +296,7 @@ namespace WindowsApplication2
                 PictureBox pic = (PictureBox)imgList[i];
 
                 // Set new position of PictureBox
-                position.Y = checked(((int)((pic.Location.Y - 5) + imgList.Count * (pic.Size.Height + 10))) % (imgList.Count * (pic.Size.Height + 10)));
+                position.Y = checked(((pic.Location.Y - 5) + imgList.Count * (pic.Size.Height + 10)) % (imgList.Count * (pic.Size.Height + 10)));
                 position.X = pic.Location.X;
 
                 pic.Location = position;
@@ -312,7 +312,7 @@ namespace WindowsApplication2
                 // The label uses the same picture height and the same cycle as its picture, so it
                 // wraps on the same tick and stays beside it. productNameList must have at least
                 // as many entries as imgList.
-                position2.Y = checked(((int)((prod.Location.Y - 5) + imgList.Count * (pic.Size.Height + 10))) % (imgList.Count * (pic.Size.Height + 10)));
+                position2.Y = checked(((prod.Location.Y - 5) + imgList.Count * (pic.Size.Height + 10)) % (imgList.Count * (pic.Size.Height + 10)));
                 prod.Location = position2;
 
                 // Return product name with new position
@@ -348,8 +348,7 @@ namespace WindowsApplication2
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
-                MessageBox.Show(exc.Message);
+                MessageBox.Show(ex.Message);
 
                 ProjectData.ClearProjectError();
             }
@@ -405,8 +404,7 @@ namespace WindowsApplication2
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exc = ex;
-                MessageBox.Show(exc.Message);
+                MessageBox.Show(ex.Message);
                 ProjectData.ClearProjectError();
                 return false;
             }
@@ -1061,13 +1059,11 @@ namespace WindowsApplication2
 
         private void TextBox2_TextChanged(object sender, EventArgs e)
         {
-            char c;
             // Every character is checked on every change, and each non-digit shows its own dialog.
             // Pasting "ab1" gives two dialogs. The text itself is never changed, so the non-digits
             // are still sent with ATD or +CMGS.
-            foreach (char c_loopVariable in dialNumTxt.Text)
+            foreach (char c in dialNumTxt.Text)
             {
-                c = c_loopVariable;
                 if (Information.IsNumeric(Operators.ConcatenateObject("", c)) == false)
                 { MessageBox.Show("Enter Numbers Only", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             }
