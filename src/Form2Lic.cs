@@ -491,7 +491,7 @@ namespace WindowsApplication2
             }
             else
             {
-                comMangr.WriteData("ATD" + " " + dialNumTxt.Text + ";");
+                comMangr.WriteData("ATD " + dialNumTxt.Text + ";");
                 comMangr.WriteData("\r\n");
                 System.Threading.Thread.Sleep(1000);
             }
@@ -501,7 +501,7 @@ namespace WindowsApplication2
         {
             // Reads the stored message at the selected index. An item 3 sends "AT+CMGR =3". The
             // event also fires when the selection is changed from code.
-            comMangr.WriteData(Conversions.ToString(Operators.ConcatenateObject("AT+CMGR" + " " + "=", RXSmsComboBox2.Items[RXSmsComboBox2.SelectedIndex])));
+            comMangr.WriteData(Conversions.ToString(Operators.ConcatenateObject("AT+CMGR =", RXSmsComboBox2.Items[RXSmsComboBox2.SelectedIndex])));
             comMangr.WriteData("\r\n");
             System.Threading.Thread.Sleep(1000);
         }
@@ -510,7 +510,7 @@ namespace WindowsApplication2
         {
             // Deletes the stored message at the selected index. An item 3 sends "AT+CMGD=3". This
             // happens as soon as the selection changes, with no confirmation.
-            comMangr.WriteData(Conversions.ToString(Operators.ConcatenateObject("AT+CMGD" + "=", DelSmsComboBox3.Items[DelSmsComboBox3.SelectedIndex])));
+            comMangr.WriteData(Conversions.ToString(Operators.ConcatenateObject("AT+CMGD=", DelSmsComboBox3.Items[DelSmsComboBox3.SelectedIndex])));
             comMangr.WriteData("\r\n");
             System.Threading.Thread.Sleep(1000);
         }
